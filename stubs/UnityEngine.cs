@@ -53,7 +53,7 @@ namespace UnityEngine
     public static class Time
     {
         /// Every frame the host runs is 1/60 s long.
-        public static float deltaTime = 1f / 60;
+        public static float deltaTime => 1f / 60;
     }
 
     public static class Random
