@@ -34,11 +34,6 @@ public class IceBul1 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // The floor of 0 keeps the skill2 penalty from turning damage into healing.
-        if (this.DamageAttack <= 0)
-        {
-            this.DamageAttack = 0;
-        }
         // The angle is read every frame from the cannon, in radians, so the launch direction
         // tracks aiming until release.
         this.z = this.can.z;
@@ -108,11 +103,15 @@ public class IceBul1 : MonoBehaviour
                 this.DamageAttack = 10;
             }
           
-            // Passing through the opposing skill lowers damage by 20, and Update holds the result
-            // at a minimum of 0.
+            // Passing through the opposing skill lowers damage by 20, held at a minimum of 0 so a
+            // later hit never heals.
             if(target.tag == "skill2")
             {
                 this.DamageAttack -= 20;
+                if (this.DamageAttack <= 0)
+                {
+                    this.DamageAttack = 0;
+                }
             }
 
             // Every trigger contact, including pickups, resets the charge and clears the in-flight

@@ -109,10 +109,14 @@ public class iceBulid2 : MonoBehaviour
         {
             this.DamageAttack = 10;
         }
-        // The opposing skill lowers damage by 20, and Update holds the result at a minimum of 0.
+        // The opposing skill lowers damage by 20, held at a minimum of 0 so a later hit never heals.
         if (target.tag == "skill1")
         {
             this.DamageAttack -= 20;
+            if (this.DamageAttack <= 0)
+            {
+                this.DamageAttack = 0;
+            }
         }
 
 

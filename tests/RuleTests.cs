@@ -52,6 +52,9 @@ public class RuleTests : Play
         Assert.Null(GameObject.Find("IceWall2"));
         Assert.Equal(190, Pla2Health.health);
         Assert.Equal(45, AddMana1.Mana);
+        Run("click IcePanel2 skillll2");
+        ThroughInOneStep("Shot1", "IceWall2", "Castle2");
+        Assert.Equal(190, Pla2Health.health);
     }
 
     [Fact]
@@ -63,6 +66,16 @@ public class RuleTests : Play
         Run("touch Shot2 IceWall1", "touch Shot2 Castle1");
         Assert.Null(GameObject.Find("IceWall1"));
         Assert.Equal(200, Pla1Health.health);
+        Run("click IcePanel1 skillll2");
+        ThroughInOneStep("Shot2", "IceWall1", "Castle1");
+        Assert.Equal(200, Pla1Health.health);
+    }
+
+    /// A fast shot meeting a skill and a castle in one physics step: no Update runs between the two.
+    static void ThroughInOneStep(string shot, string skill, string castle)
+    {
+        GameObject.Find(shot).SendMessage("OnTriggerEnter2D", Get<Collider2D>(skill));
+        GameObject.Find(shot).SendMessage("OnTriggerEnter2D", Get<Collider2D>(castle));
     }
 
     [Fact]
