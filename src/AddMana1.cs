@@ -33,10 +33,10 @@ public class AddMana1 : MonoBehaviour
         this.slide.value = AddMana1.Mana;
     }
     //Hàm cộng maanaa
-    public static void AddMan(int damge)
+    public static void AddMan(int damage)
     {
         // Integer division runs before rounding, so 7 damage gives 3 mana and 20 gives 10.
-        AddMana1.Mana += (Mathf.RoundToInt(damge / 2));
+        AddMana1.Mana += (Mathf.RoundToInt(damage / 2));
     }
     //Hàm trừ mana
     public static void ExceptMn(int mnCost)

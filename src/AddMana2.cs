@@ -29,10 +29,10 @@ public class AddMana2 : MonoBehaviour
         this.slide.value = AddMana2.Mana;
     }
     //Hàm cộng maanaa
-    public static void AddMan(int damge)
+    public static void AddMan(int damage)
     {
         // Integer division runs before rounding, so 7 damage gives 3 mana and 20 gives 10.
-        AddMana2.Mana += (Mathf.RoundToInt(damge / 2));
+        AddMana2.Mana += (Mathf.RoundToInt(damage / 2));
     }
     //Hàm trừ mana
     public static void ExceptMn(int mnCost)

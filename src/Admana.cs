@@ -14,8 +14,8 @@ public class Admana : MonoBehaviour
     /// </summary>
     private void RequestBanner()
     {
-        string adUnitiId = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
-        BannerView banner = new BannerView(adUnitiId, AdSize.Banner, AdPosition.Top);
+        string adUnitId = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
+        BannerView banner = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
         AdRequest request = new AdRequest.Builder().Build();
         banner.LoadAd(request);
     }

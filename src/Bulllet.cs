@@ -10,18 +10,18 @@ public class Bulllet : MonoBehaviour
     public GameObject b1;
     public GameObject ba1;
     public int Dam;
-    private Text texxt;
+    private Text label;
     public int MountBul;
     // Start is called before the first frame update
     void Start()
     {
-        this.texxt = GetComponent<Text>();
+        this.label = GetComponent<Text>();
     }
 
     // Update is called once per frame
     void Update()
     {
-        this.texxt.text = "Amount: " + this.MountBul + "\nDamage: " + this.Dam;
+        this.label.text = "Amount: " + this.MountBul + "\nDamage: " + this.Dam;
         // When the count reaches zero or below, it is held at 0 and the button is swapped for its
         // alternate.
         if (this.MountBul <= 0)

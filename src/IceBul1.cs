@@ -19,16 +19,16 @@ public class IceBul1 : MonoBehaviour
     public static bool ch;
     public Transform GaC;
     public static bool ve;
-    private TrailRenderer Trai;
+    private TrailRenderer trail;
     public GameObject bangtin;
-    private AudioSource aude;
+    private AudioSource sound;
 
     void Start()
     {
         this.body = GetComponent<Rigidbody2D>();
         this.can = FindObjectOfType<canonIcee1>();
-        Trai = GetComponent<TrailRenderer>();
-        aude = GetComponent<AudioSource>();
+        trail = GetComponent<TrailRenderer>();
+        sound = GetComponent<AudioSource>();
     }
 
     // Update is called once per frame
@@ -64,7 +64,7 @@ public class IceBul1 : MonoBehaviour
         // 1000 is enough to arrive within a single frame.
         if(IceBul1.ch == true)
         {
-            this.Trai.enabled = false;
+            this.trail.enabled = false;
             this.body.isKinematic = true;
             this.transform.position = Vector3.MoveTowards(this.transform.position, this.GaC.transform.position, 1000);
         }
@@ -86,7 +86,7 @@ public class IceBul1 : MonoBehaviour
         //Nếu đụng quân địch thì trừ máu, cộng mana và ng được tạo lại
         if (target.tag == "Player2")
         {
-                aude.Play();
+                sound.Play();
                 Pla2Health.HurtPlayer(this.DamageAttack);
                 AddMana1.AddMan(this.DamageAttack);
                 this.DamageAttack = 10;
@@ -131,7 +131,7 @@ public class IceBul1 : MonoBehaviour
     {
         // Physics is turned back on before AddForce, otherwise the impulse would not move a
         // kinematic body.
-        this.Trai.enabled = true;
+        this.trail.enabled = true;
         IceBul1.ve = true;
         this.body.isKinematic = false;
         // Positive x fires to the right. The force is split by the cannon's angle, which runs from

@@ -11,7 +11,7 @@ public class ice1Skill1lllll : MonoBehaviour
     public int a;
     public GameObject my;
     public float Timee;
-    private AudioSource aude;
+    private AudioSource sound;
     // Start is called before the first frame update
     void Start()
     {
@@ -19,7 +19,7 @@ public class ice1Skill1lllll : MonoBehaviour
         // projectile.
         this.Dam = this.a;
         this.Timee = 4;
-        aude = GetComponent<AudioSource>();
+        sound = GetComponent<AudioSource>();
     }
 
     // Update is called once per frame
@@ -40,27 +40,27 @@ public class ice1Skill1lllll : MonoBehaviour
         {
               
                Pla1Health.HurtPlayer(this.Dam);
-            aude.Play();
+            sound.Play();
         }
        
         if (other.tag == "Player2")
         {
             
                 Pla2Health.HurtPlayer(this.Dam);
-            aude.Play();
+            sound.Play();
         }
         // Touching a skill keeps the projectile alive but sets its damage to zero, so later hits
         // do nothing.
         if(other.tag == "skill1" || other.tag == "skill2")
         {
-            aude.Play();
+            sound.Play();
             this.Dam = 0;
             
         }
         // These obstacle tags remove the projectile immediately.
         if(other.tag == "Moc3" || other.tag == "Moc33")
         {
-            aude.Play();
+            sound.Play();
             Destroy(this.my);
         }
     }

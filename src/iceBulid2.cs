@@ -17,17 +17,17 @@ public class iceBulid2 : MonoBehaviour
     public static bool ch;
     public Transform GaC;
     public int DamageAttack;
-    private TrailRenderer Trai;
+    private TrailRenderer trail;
     public static bool ve;
     public GameObject bangtin;
-    private AudioSource aude;
+    private AudioSource sound;
     // Start is called before the first frame update
     void Start()
     {
         this.body = GetComponent<Rigidbody2D>();
         this.can = FindObjectOfType<canon2Ice>();
-        Trai = GetComponent<TrailRenderer>();
-        aude = GetComponent<AudioSource>();
+        trail = GetComponent<TrailRenderer>();
+        sound = GetComponent<AudioSource>();
     }
 
     // Update is called once per frame
@@ -69,7 +69,7 @@ public class iceBulid2 : MonoBehaviour
         // 1000 is enough to arrive within a single frame.
         if (iceBulid2.ch == true)
         {
-            this.Trai.enabled = false;
+            this.trail.enabled = false;
             this.body.isKinematic = true;
             this.transform.position = Vector3.MoveTowards(this.transform.position, this.GaC.transform.position, 1000);
         }
@@ -92,7 +92,7 @@ public class iceBulid2 : MonoBehaviour
         //Nếu đụng quân địch thì trừ máu, cộng mana và ng được tạo lại
         if (target.tag == "Player1")
         {
-            aude.Play();
+            sound.Play();
             Pla1Health.HurtPlayer(this.DamageAttack);
             AddMana2.AddMan(this.DamageAttack);
             this.DamageAttack = 10;
@@ -135,7 +135,7 @@ public class iceBulid2 : MonoBehaviour
     //Hàm bắn viên đạn
     public void ban()
     {
-        this.Trai.enabled = true;
+        this.trail.enabled = true;
         ve = true;
         // Physics is turned back on before AddForce, otherwise the impulse would not move a
         // kinematic body.
