@@ -14,11 +14,11 @@ public class IceBul1 : MonoBehaviour
     public float Pi = 3.1415927f;
     public float z;
     public canonIcee1 can;
-    public static bool l;
+    public static bool charging;
     public int DamageAttack;
-    public static bool ch;
+    public static bool returning;
     public Transform GaC;
-    public static bool ve;
+    public static bool inFlight;
     private TrailRenderer trail;
     public GameObject bangtin;
     private AudioSource sound;
@@ -42,7 +42,7 @@ public class IceBul1 : MonoBehaviour
 
         // Adds 10 force per frame, so the time needed to charge depends on frame rate. At 60 fps,
         // going from 1200 to 2500 takes about 2.2 seconds.
-        if(Input.GetKey(KeyCode.Space)||IceBul1.l){
+        if(Input.GetKey(KeyCode.Space)||IceBul1.charging){
             this.xforce += 10;
         }
         if(Input.GetKeyUp(KeyCode.Space))
@@ -62,7 +62,7 @@ public class IceBul1 : MonoBehaviour
 
         // While returning, physics is turned off and the shot jumps straight to GaC. A step of
         // 1000 is enough to arrive within a single frame.
-        if(IceBul1.ch == true)
+        if(IceBul1.returning == true)
         {
             this.trail.enabled = false;
             this.body.isKinematic = true;
@@ -71,7 +71,7 @@ public class IceBul1 : MonoBehaviour
         // Reaching GaC's x position ends the return. Player 2's camera turn reads this flag.
         if (this.transform.position.x == this.GaC.transform.position.x)
         {
-            IceBul1.ch = false;
+            IceBul1.returning = false;
         }
        
     }
@@ -94,7 +94,7 @@ public class IceBul1 : MonoBehaviour
         //Nếu đụng bạn hoặc vật cản thì quay trở về tr thái cũ
         if (target.tag == "gr" || target.tag == "Player2" || target.tag == "Moc2" || target.tag == "Moc33")
             {
-                IceBul1.ch = true;
+                IceBul1.returning = true;
                 this.DamageAttack = 10;
             }
 
@@ -117,14 +117,14 @@ public class IceBul1 : MonoBehaviour
             // Every trigger contact, including pickups, resets the charge and clears the in-flight
             // flag that the camera uses for the centre view.
             this.xforce = 1200;
-            IceBul1.l = false;
-            IceBul1.ve = false;
+            IceBul1.charging = false;
+            IceBul1.inFlight = false;
 
     }
     //hàm để thắng lức
     public void LayLuc()
     {
-        IceBul1.l = true;
+        IceBul1.charging = true;
     }
     //Hàm để bắn đạn đi
     public void ban()
@@ -132,7 +132,7 @@ public class IceBul1 : MonoBehaviour
         // Physics is turned back on before AddForce, otherwise the impulse would not move a
         // kinematic body.
         this.trail.enabled = true;
-        IceBul1.ve = true;
+        IceBul1.inFlight = true;
         this.body.isKinematic = false;
         // Positive x fires to the right. The force is split by the cannon's angle, which runs from
         // 20 to 60 degrees.

@@ -10,7 +10,7 @@ public class MoveCamera : MonoBehaviour
     public Transform check1;
     public Transform check2;
     public Transform midd;
-    public static bool ve;
+    public static bool centreView;
     public bool turn1;
     public bool turn2;
 
@@ -34,16 +34,16 @@ public class MoveCamera : MonoBehaviour
 
 
         // player1, player2... là 2 điều kiện để di chuyển camera
-        if(this.manager.player1 == true || iceBulid2.ch == true)
+        if(this.manager.player1 == true || iceBulid2.returning == true)
         {
-            MoveCamera.ve = false;
+            MoveCamera.centreView = false;
             this.turn1 = true;
             this.turn2 = false;
         }
         // Checked second, so if both conditions are true in the same frame, turn2 wins.
-        if(this.manager.player2 == true || IceBul1.ch == true)
+        if(this.manager.player2 == true || IceBul1.returning == true)
         {
-            MoveCamera.ve = false;
+            MoveCamera.centreView = false;
             this.turn1 = false;
             this.turn2 = true;
         }
@@ -59,11 +59,11 @@ public class MoveCamera : MonoBehaviour
         }
         // A shot in flight overrides the turn view with the centre view. This happens while the
         // turn flags stay set, so both moves run in the same frame.
-        if(IceBul1.ve || iceBulid2.ve)
+        if(IceBul1.inFlight || iceBulid2.inFlight)
         {
-            MoveCamera.ve = true;
+            MoveCamera.centreView = true;
         }
-        if(MoveCamera.ve == true)
+        if(MoveCamera.centreView == true)
         {
             this.MidTurn();
         }

@@ -13,12 +13,12 @@ public class iceBulid2 : MonoBehaviour
     public float Pi = 3.1415927f;
     public float z;
     public canon2Ice can;
-    public static bool l;
-    public static bool ch;
+    public static bool charging;
+    public static bool returning;
     public Transform GaC;
     public int DamageAttack;
     private TrailRenderer trail;
-    public static bool ve;
+    public static bool inFlight;
     public GameObject bangtin;
     private AudioSource sound;
     // Start is called before the first frame update
@@ -46,7 +46,7 @@ public class iceBulid2 : MonoBehaviour
 
         // Adds 10 force per frame, so the time needed to charge depends on frame rate. At 60 fps,
         // going from 1200 to 2500 takes about 2.2 seconds.
-        if (Input.GetKey(KeyCode.Space) || iceBulid2.l)
+        if (Input.GetKey(KeyCode.Space) || iceBulid2.charging)
         {
             this.xforce += 10;
         }
@@ -67,7 +67,7 @@ public class iceBulid2 : MonoBehaviour
 
         // While returning, physics is turned off and the shot jumps straight to GaC. A step of
         // 1000 is enough to arrive within a single frame.
-        if (iceBulid2.ch == true)
+        if (iceBulid2.returning == true)
         {
             this.trail.enabled = false;
             this.body.isKinematic = true;
@@ -76,7 +76,7 @@ public class iceBulid2 : MonoBehaviour
         // Reaching GaC's x position ends the return. Player 1's camera turn reads this flag.
         if (this.transform.position.x == this.GaC.transform.position.x)
         {
-            iceBulid2.ch = false;
+            iceBulid2.returning = false;
 
         }
        
@@ -101,7 +101,7 @@ public class iceBulid2 : MonoBehaviour
         //Nếu đụng bạn hoặc vật cản thì quay trở về trạng thái cũ
         if (target.tag == "gr" || target.tag == "Player1" || target.tag == "Moc1" || target.tag == "Moc3")
         {
-            iceBulid2.ch = true;
+            iceBulid2.returning = true;
             this.DamageAttack = 10;
         }
 
@@ -123,20 +123,20 @@ public class iceBulid2 : MonoBehaviour
         // Every trigger contact, including pickups, resets the charge and clears the in-flight
         // flag that the camera uses for the centre view.
         this.xforce = 1200;
-        iceBulid2.l = false;
-        ve = false;
+        iceBulid2.charging = false;
+        inFlight = false;
 
     }
     //Hàm lấy lực cuar bắn
     public void LayLuc()
     {
-        iceBulid2.l = true;
+        iceBulid2.charging = true;
     }
     //Hàm bắn viên đạn
     public void ban()
     {
         this.trail.enabled = true;
-        ve = true;
+        inFlight = true;
         // Physics is turned back on before AddForce, otherwise the impulse would not move a
         // kinematic body.
         this.body.isKinematic = false;

@@ -112,7 +112,7 @@ public class JobTests : Play
         Assert.Equal(-force1.x, force2.x, 1);
         Assert.Equal(force1.y, force2.y, 1);
         Assert.False(Active("Notice1") || Active("Notice2"));
-        Assert.True(MoveCamera.ve);
+        Assert.True(MoveCamera.centreView);
     }
 
     [Fact]
