@@ -11,7 +11,7 @@ public class IceBul1 : MonoBehaviour
     public float xforce;
     public float cos;
     public float sin;
-    public float Pi = 3.1415927f;
+    public float Pi = Mathf.PI;
     public float z;
     public canonIcee1 can;
     public static bool charging;

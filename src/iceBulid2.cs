@@ -10,7 +10,7 @@ public class iceBulid2 : MonoBehaviour
     public float xforce;
     public float cos;
     public float sin;
-    public float Pi = 3.1415927f;
+    public float Pi = Mathf.PI;
     public float z;
     public canon2Ice can;
     public static bool charging;
